@@ -1,0 +1,10 @@
+namespace ZenveTo.Utilities.Core.Logging
+{
+    public static class Configuration
+    {
+        public static ILogger GetLogger<T>()
+        {
+            return new ConsoleLogger(typeof(T).Name);
+        }
+    }
+}
