@@ -34,14 +34,14 @@ namespace ZenveTo.Utilities.Core.Data
             formatter.SupportedTypes.ForEach(t => Register(t, s => formatter.Format(s, t)));
         }
 
-        public void Register<T>(Func<object, String> parser)
+        public void Register<T>(Func<object, String> formatter)
         {
-            Register(typeof(T), parser);
+            Register(typeof(T), formatter);
         }
 
-        public void Register(Type type, Func<object, String> parser)
+        public void Register(Type type, Func<object, String> formatter)
         {
-            typeToFormatterMap[type] = parser;
+            typeToFormatterMap[type] = formatter;
         }
 
         public String Format<T>(T input)
@@ -51,14 +51,14 @@ namespace ZenveTo.Utilities.Core.Data
 
         public String Format(object input, Type type)
         {
-            Func<object, String> parser;
-            if (!typeToFormatterMap.TryGetValue(type, out parser))
+            Func<object, String> formatter;
+            if (!typeToFormatterMap.TryGetValue(type, out formatter))
                 throw new ArgumentException(
                     String.Format("Cannot format [{0}] of type [{1}]", input, type.Name));
 
             try
             {
-                return parser.Invoke(input);
+                return formatter.Invoke(input);
             }
             catch (Exception e)
             {
